@@ -1,0 +1,2 @@
+using UnityEngine;
+public class HudCameraScript : MonoBehaviour{public bool isPause;public bool endPosition;public DriveScript driveScript;}
