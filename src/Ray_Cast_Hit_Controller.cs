@@ -42,7 +42,7 @@ public void LoadSandinCrane(){int Level=PlayerPrefs.GetInt("Level");animaionPlay
 	if (Level == 4) {messageIndex = 4;taskComplition(1);}if (Level == 7) {messageIndex = 4;taskComplition(2);}
 	if (Level == 8) {messageIndex = 4;taskComplition(1);}if (Level == 9) {messageIndex = 4;taskComplition(3);}if (Level == 10) {messageIndex = 4;taskComplition(1);}}
 public void UnLoadSandinCrane(){int Level=PlayerPrefs.GetInt("Level");animaionPlay ();PlayerPrefs.SetInt("NextTarget",PlayerPrefs.GetInt("NextTarget")+1);
-	if (Level == 4) {messageIndex = 1;taskComplition(2);}if (Level == 7) {messageIndex = 1;taskComplition(2);}
+	if (Level == 4) {messageIndex = 1;taskComplition(2);}if (Level == 7) {messageIndex = 1;taskComplition(3);}
 	if (Level == 8) {messageIndex = 5;taskComplition(2);}if (Level == 9) {messageIndex = 1;taskComplition(4);}if (Level == 10) {messageIndex = 5;taskComplition(2);}}
 public void LoadConreteincrane(){int Level=PlayerPrefs.GetInt("Level");animaionPlay ();PlayerPrefs.SetInt("NextTarget",PlayerPrefs.GetInt("NextTarget")+1);
 	if (Level == 3) {messageIndex = 6;taskComplition(1);}if (Level == 5) {messageIndex = 6;taskComplition(2);}
