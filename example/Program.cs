@@ -11,8 +11,7 @@ public static RayCastHitController Scene(int level){PlayerPrefs.SetInt("Level",l
 	RayCastHitController controller=levelObject.AddComponent<RayCastHitController>();
 	controller.hudCamera=hud.AddComponent<Camera>();controller.objectiveText=text.GetComponent<Text>();controller.objectiveDialog=dialog;
 	controller.loadingAnim=new GameObject();controller.loadingAnim.SetActive(false);controller.controls=new GameObject();
-	controller.message=new[]{"Refuel at the fuel station","Well done, the level is complete","Repair the vehicle at the repair station",
-		"Load sand at the crane","Unload the sand at the site","Load concrete at the crane","Unload the concrete at the site"};return controller;}
+	controller.message=new[]{"Refuel","Level complete","Repair","Load sand","Unload sand","Load concrete","Unload concrete"};return controller;}
 static void Main(string[] args){RayCastHitController controller=Scene(int.Parse(args[0]));HudCameraScript hud=controller.hudCamera.GetComponent<HudCameraScript>();
 	foreach(string call in args.Skip(1).Prepend("Start")){string[] parts=call.Split(':');
 		if(call!="Start")typeof(RayCastHitController).GetMethod(parts[0]).Invoke(controller,parts.Skip(1).Select(index=>(object)int.Parse(index)).ToArray());

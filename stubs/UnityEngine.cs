@@ -21,14 +21,14 @@ public class WaitForSeconds{public float seconds;public WaitForSeconds(float sec
 public static class Debug{public static void Log(object message){Console.Error.WriteLine(message);}}
 public static class PlayerPrefs{static Dictionary<string,int> ints=new Dictionary<string,int>();
 	public static int GetInt(string key){int value;ints.TryGetValue(key,out value);return value;}public static void SetInt(string key,int value){ints[key]=value;}}
-public class MonoBehaviour:Component{bool started;List<KeyValuePair<string,IEnumerator>> routines=new List<KeyValuePair<string,IEnumerator>>();
+public class MonoBehaviour:Component{bool started;List<(string name,IEnumerator routine)> routines=new List<(string,IEnumerator)>();
 	object Call(string methodName,params object[] args){MethodInfo method=GetType().GetMethod(methodName,BindingFlags.Instance|BindingFlags.Public|BindingFlags.NonPublic);return method==null?null:method.Invoke(this,args);}
 	public void StartCoroutine(string methodName){StartCoroutine(methodName,null);}
 	public void StartCoroutine(string methodName,object value){IEnumerator routine=Resume((IEnumerator)Call(methodName,value==null?new object[0]:new[]{value}));
-		if(routine.MoveNext())routines.Add(new KeyValuePair<string,IEnumerator>(methodName,routine));}
-	public void StopCoroutine(string methodName){routines.RemoveAll(routine=>routine.Key==methodName);}
+		if(routine.MoveNext())routines.Add((methodName,routine));}
+	public void StopCoroutine(string methodName){routines.RemoveAll(routine=>routine.name==methodName);}
 	static IEnumerator Resume(IEnumerator routine){while(routine.MoveNext()){WaitForSeconds wait=routine.Current as WaitForSeconds;
 		float wake=Time.time+(wait==null?0:wait.seconds);do yield return null;while(Time.time<wake);}}
 	internal void Frame(){if(!started){started=true;Call("Start");}Call("Update");
-		foreach(KeyValuePair<string,IEnumerator> routine in routines.ToArray())if(!routine.Value.MoveNext())routines.Remove(routine);}}}
+		foreach(var routine in routines.ToArray())if(!routine.routine.MoveNext())routines.Remove(routine);}}}
 namespace UnityEngine.UI{public class Text:Component{public string text="";}}
