@@ -12,11 +12,11 @@ public static RayCastHitController Scene(int level){PlayerPrefs.SetInt("Level",l
 	controller.hudCamera=hud.AddComponent<Camera>();controller.objectiveText=text.GetComponent<Text>();controller.objectiveDialog=dialog;
 	controller.loadingAnim=new GameObject();controller.loadingAnim.SetActive(false);controller.controls=new GameObject();
 	controller.message=new[]{"Refuel","Level complete","Repair","Load sand","Unload sand","Load concrete","Unload concrete"};return controller;}
-static void Main(string[] args){RayCastHitController controller=Scene(int.Parse(args[0]));HudCameraScript hud=controller.hudCamera.GetComponent<HudCameraScript>();
+public static string Shown(RayCastHitController controller){return controller.objectiveText.transform.parent.gameObject.activeSelf?controller.objectiveText.text:null;}
+public static int Ticks(RayCastHitController controller){return Enumerable.Range(0,6).Count(i=>controller.objectiveDialog.transform.GetChild(1).GetChild(i).gameObject.activeSelf);}
+static void Main(string[] args){RayCastHitController controller=Scene(int.Parse(args[0]));HudCameraScript hud=controller.hudCamera.GetComponent<HudCameraScript>();Rigidbody body=hud.driveScript.GetComponent<Rigidbody>();
 	foreach(string call in args.Skip(1).Prepend("Start")){string[] parts=call.Split(':');
 		if(call!="Start")typeof(RayCastHitController).GetMethod(parts[0]).Invoke(controller,parts.Skip(1).Select(index=>(object)int.Parse(index)).ToArray());
-		Engine.Play(3);Rigidbody body=hud.driveScript.GetComponent<Rigidbody>();
-		Console.WriteLine(call+": objective \""+(controller.objectiveText.transform.parent.gameObject.activeSelf?controller.objectiveText.text:"")+"\", dialog "+(controller.objectiveDialog.animation.played??"none")
-			+", ticks "+Enumerable.Range(0,6).Count(i=>controller.objectiveDialog.transform.GetChild(1).GetChild(i).gameObject.activeSelf)+", NextTarget "+PlayerPrefs.GetInt("NextTarget")
+		Engine.Play(3);Console.WriteLine(call+": objective \""+Shown(controller)+"\", dialog "+(controller.objectiveDialog.animation.played??"none")+", ticks "+Ticks(controller)+", NextTarget "+PlayerPrefs.GetInt("NextTarget")
 			+", paused "+hud.isPause+", endPosition "+hud.endPosition+", parking point "+Array.FindIndex(controller.GetComponent<LevelController>().parkingPoints,point=>point.activeSelf)
 			+", kinematic "+body.isKinematic+", drag "+body.drag+", brake "+hud.driveScript.isBreak);}}}
