@@ -1,4 +1,4 @@
-// The start: builds what one level's scene would hold, then does the engine's part, playing game time and calling the
+// Runs one level: builds what its scene would hold, then does the engine's part, playing game time and calling the
 // handlers that the stations and the OK button would: Example LEVEL [HANDLER | PositionActiveFalse:INDEX]...
 using System;using System.Linq;using UnityEngine;using UnityEngine.UI;
 public static class Program{

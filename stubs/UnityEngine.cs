@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which can't run here: only the members that the game, its start and its tests call,
+// Stand-in for the Unity engine, which can't run here: only the members that the game, the example and the tests call,
 // and a plain frame loop (Engine.Play) that steps game time in frames of 1/60 s, calls Start once and then Update on
 // the scripts of active objects and resumes their coroutines.
 using System;using System.Collections;using System.Collections.Generic;using System.Linq;using System.Reflection;

@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, through the start's own scene and the stand-in's frame loop, then the rules they rest on.
+// Plays the level script through the example's scene and the stand-in's frame loop: each of its tasks, then the rules they rest on.
 using System;using UnityEngine;using Xunit;
 public class RayCastHitControllerTests{RayCastHitController controller;HudCameraScript hud;
 void Level(int level){controller=Program.Scene(level);hud=controller.hudCamera.GetComponent<HudCameraScript>();Engine.Play(0.1f);}
