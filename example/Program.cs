@@ -7,7 +7,7 @@ public static RayCastHitController Scene(int level){PlayerPrefs.SetInt("Level",l
 	panel.SetActive(false);text.AddComponent<Text>();text.AddComponent<Typing>();text.transform.parent=panel.transform;
 	dialog.AddComponent<Animation>();new GameObject().transform.parent=dialog.transform;ticks.transform.parent=dialog.transform;
 	for(int i=0;i<6;i++){GameObject tick=new GameObject();tick.SetActive(false);tick.transform.parent=ticks.transform;}
-	GameObject[] points=levelObject.AddComponent<LevelController>().parkingPoints=new GameObject[3];for(int i=0;i<3;i++){points[i]=new GameObject();points[i].SetActive(i==0);}
+	GameObject[] points=levelObject.AddComponent<LevelController>().parkingPoints=new GameObject[3];for(int i=0;i<points.Length;i++){points[i]=new GameObject();points[i].SetActive(i==0);}
 	RayCastHitController controller=levelObject.AddComponent<RayCastHitController>();
 	controller.hudCamera=hud.AddComponent<Camera>();controller.objectiveText=text.GetComponent<Text>();controller.objectiveDialog=dialog;
 	controller.loadingAnim=new GameObject();controller.loadingAnim.SetActive(false);controller.controls=new GameObject();

@@ -3,11 +3,11 @@ using System;using UnityEngine;using Xunit;
 public class RayCastHitControllerTests{RayCastHitController controller;HudCameraScript hud;
 void Level(int level){controller=Program.Scene(level);hud=controller.hudCamera.GetComponent<HudCameraScript>();Engine.Play(0.1f);}
 GameObject[] Points(){return controller.GetComponent<LevelController>().parkingPoints;}
-void Task(Action handler,int ticks,int message){int nextTarget=PlayerPrefs.GetInt("NextTarget");handler();
+void Task(Action handler,int ticks,int messageIndex){int nextTarget=PlayerPrefs.GetInt("NextTarget");handler();
 	Assert.True(controller.loadingAnim.activeSelf);Assert.False(controller.controls.activeSelf);Assert.Equal(nextTarget+1,PlayerPrefs.GetInt("NextTarget"));Assert.Equal(ticks,Program.Ticks(controller));
 	Engine.Play(1.9f);Assert.True(controller.loadingAnim.activeSelf);Assert.False(hud.isPause);
 	Engine.Play(0.2f);Assert.False(controller.loadingAnim.activeSelf);Assert.Equal("Dialog up",controller.objectiveDialog.animation.played);Assert.True(hud.isPause);
-	controller.OKButton();Engine.Play(2.1f);Assert.Equal(controller.message[message],Program.Shown(controller));}
+	controller.OKButton();Engine.Play(2.1f);Assert.Equal(controller.message[messageIndex],Program.Shown(controller));}
 [Fact]public void OpeningObjectiveIsTyped(){Level(4);Assert.StartsWith(controller.objectiveText.text,controller.message[3]);
 	Assert.NotEqual(controller.message[3],Program.Shown(controller));Engine.Play(1);Assert.Equal(controller.message[3],Program.Shown(controller));}
 [Fact]public void PauseHidesTheObjective(){Level(1);hud.isPause=true;Engine.Play(0.1f);Assert.Null(Program.Shown(controller));}
@@ -19,8 +19,8 @@ void Task(Action handler,int ticks,int message){int nextTarget=PlayerPrefs.GetIn
 	Assert.False(body.isKinematic);Assert.Equal(0.5f,body.drag);Assert.False(hud.driveScript.isBreak);
 	Engine.Play(0.9f);Assert.Null(Program.Shown(controller));Engine.Play(1.2f);Assert.Equal(controller.message[1],Program.Shown(controller));}
 [Fact]public void PositionActiveFalseShowsTheNextParkingPoint(){Level(1);controller.PositionActiveFalse(0);Assert.False(Points()[0].activeSelf);Assert.True(Points()[1].activeSelf);
-	Assert.Throws<IndexOutOfRangeException>(()=>controller.PositionActiveFalse(2));}
-[Fact]public void EndPositionEndsTheLevelAtTheFirstOK(){Level(1);controller.PositionActiveFalse(1);controller.endPosiotn();Assert.False(Points()[2].activeSelf);Assert.Equal(3,Program.Ticks(controller));
+	Assert.Throws<IndexOutOfRangeException>(()=>controller.PositionActiveFalse(Points().Length-1));}
+[Fact]public void EndPositionEndsTheLevelAtTheFirstOK(){Level(1);controller.PositionActiveFalse(1);controller.endPosiotn();Assert.False(Points()[Points().Length-1].activeSelf);Assert.Equal(Points().Length,Program.Ticks(controller));
 	controller.OKButton();Assert.True(hud.endPosition);Assert.Equal("Dialog up",controller.objectiveDialog.animation.played);Assert.True(hud.isPause);
 	controller.OKButton();Assert.Equal("Dialog Down",controller.objectiveDialog.animation.played);Assert.False(hud.isPause);}
 [Fact]public void LevelsWithoutABranchShowNothing(){Level(11);Engine.Play(1);Assert.Null(Program.Shown(controller));
